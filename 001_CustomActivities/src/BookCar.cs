@@ -17,7 +17,7 @@ namespace CustomActivities
         protected override void Execute(CodeActivityContext context)
         {
             string carIdValue = CarId.Get(context);
-            string dataURI = "http://carrental-host.example/CarRentalDataService/CarRentalService.svc";
+            string dataURI = System.Configuration.ConfigurationManager.AppSettings["CarStoreServiceUri"] ?? "http://carrental-host.example/CarRentalDataService/CarRentalService.svc";
             CarStoreEntities CarStore = new CarStoreEntities(new System.Uri(dataURI)); 
             var cars =      from c in CarStore.Cars 
                             where c.CarId == carIdValue 

@@ -96,7 +96,7 @@ namespace CustomActivities
         {
             string carIdValue = CarId.Get(context);
             //Code to get the CarPrice value from the data service. 
-            string dataURI = "http://carrental-host.example/CarRentalDataService/CarRentalService.svc";
+            string dataURI = System.Configuration.ConfigurationManager.AppSettings["CarStoreServiceUri"] ?? "http://carrental-host.example/CarRentalDataService/CarRentalService.svc";
             CarStoreEntities CarStore = new CarStoreEntities(new System.Uri(dataURI)); 
             // First throws InvalidOperationException when no car has this id.
             Car car = (from c in CarStore.Cars 
