@@ -193,9 +193,6 @@ namespace CarRentalServiceReference.Activities {
             System.Reflection.Assembly.Load("CustomActivities, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null");
             System.Reflection.Assembly.Load("Microsoft.CSharp, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
             System.Reflection.Assembly.Load("mscorlib, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
-            System.Reflection.Assembly.Load("PresentationCore, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
-            System.Reflection.Assembly.Load("PresentationFramework, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
-            System.Reflection.Assembly.Load("System.Activities.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
             System.Reflection.Assembly.Load("System.Activities, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
             System.Reflection.Assembly.Load("System.Core, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
             System.Reflection.Assembly.Load("System.Data.DataSetExtensions, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
@@ -207,7 +204,6 @@ namespace CarRentalServiceReference.Activities {
             System.Reflection.Assembly.Load("System.Xaml, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
             System.Reflection.Assembly.Load("System.Xml, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
             System.Reflection.Assembly.Load("System.Xml.Linq, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
-            System.Reflection.Assembly.Load("WindowsBase, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
             string resourceName = this.FindResource();
             System.IO.Stream s = typeof(BookCar).Assembly.GetManifestResourceStream(resourceName);
             System.Xml.XmlReader xmlReader = null;
@@ -302,9 +298,6 @@ namespace CarRentalServiceReference.Activities {
             System.Reflection.Assembly.Load("CustomActivities, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null");
             System.Reflection.Assembly.Load("Microsoft.CSharp, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
             System.Reflection.Assembly.Load("mscorlib, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
-            System.Reflection.Assembly.Load("PresentationCore, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
-            System.Reflection.Assembly.Load("PresentationFramework, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
-            System.Reflection.Assembly.Load("System.Activities.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
             System.Reflection.Assembly.Load("System.Activities, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
             System.Reflection.Assembly.Load("System.Core, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
             System.Reflection.Assembly.Load("System.Data.DataSetExtensions, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
@@ -316,7 +309,6 @@ namespace CarRentalServiceReference.Activities {
             System.Reflection.Assembly.Load("System.Xaml, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
             System.Reflection.Assembly.Load("System.Xml, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
             System.Reflection.Assembly.Load("System.Xml.Linq, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
-            System.Reflection.Assembly.Load("WindowsBase, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
             string resourceName = this.FindResource();
             System.IO.Stream s = typeof(CheckPrice).Assembly.GetManifestResourceStream(resourceName);
             System.Xml.XmlReader xmlReader = null;
@@ -391,9 +383,6 @@ namespace CarRentalWF {
             System.Reflection.Assembly.Load("CustomActivities, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null");
             System.Reflection.Assembly.Load("Microsoft.CSharp, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
             System.Reflection.Assembly.Load("mscorlib, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
-            System.Reflection.Assembly.Load("PresentationCore, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
-            System.Reflection.Assembly.Load("PresentationFramework, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
-            System.Reflection.Assembly.Load("System.Activities.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
             System.Reflection.Assembly.Load("System.Activities, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
             System.Reflection.Assembly.Load("System.Core, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
             System.Reflection.Assembly.Load("System.Data.DataSetExtensions, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
@@ -405,7 +394,6 @@ namespace CarRentalWF {
             System.Reflection.Assembly.Load("System.Xaml, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
             System.Reflection.Assembly.Load("System.Xml, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
             System.Reflection.Assembly.Load("System.Xml.Linq, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
-            System.Reflection.Assembly.Load("WindowsBase, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35");
             string resourceName = this.FindResource();
             System.IO.Stream s = typeof(Rent).Assembly.GetManifestResourceStream(resourceName);
             System.Xml.XmlReader xmlReader = null;
