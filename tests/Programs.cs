@@ -12,11 +12,12 @@ namespace CarRental.Tests
     public sealed class Programs : IDisposable
     {
         public const string CarStore = "http://localhost:8090/CarRentalDataService/CarRentalService.svc/";
+        public const string Service = "http://localhost:8089/CarRentalService";
         readonly Process[] servers;
 
         public Programs()
         {
-            servers = new[] { "CarRentalDataService.exe" }.Select(Start).ToArray();
+            servers = new[] { "CarRentalDataService.exe", "CarRentalService.exe" }.Select(Start).ToArray();
             foreach (var server in servers)
                 while (!server.StandardOutput.ReadLine().Contains("listening at")) { }
         }
