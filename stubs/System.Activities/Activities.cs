@@ -34,12 +34,13 @@ namespace System.Activities
         internal IDictionary<string, object> Run(Scope scope)
         {
             var context = new CodeActivityContext(scope);
-            foreach (var argument in Arguments().Where(a => a.Value != null && a.Value.IsIn))
+            var arguments = Arguments();
+            foreach (var argument in arguments.Where(a => a.Value != null && a.Value.IsIn))
                 context.Values[argument.Value] = argument.Value.Evaluate(scope);
             ExecuteBody(context);
             foreach (var value in context.Values.Where(v => !v.Key.IsIn))
                 value.Key.Assign(scope, value.Value);
-            return Arguments().Where(a => a.Value != null && !a.Value.IsIn).ToDictionary(a => a.Key, a => context.GetValue(a.Value));
+            return arguments.Where(a => a.Value != null && !a.Value.IsIn).ToDictionary(a => a.Key, a => context.GetValue(a.Value));
         }
 
         // The implementation sees the activity's own arguments, by name, and nothing of its parent.
