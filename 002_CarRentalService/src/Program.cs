@@ -11,7 +11,7 @@ namespace CarRentalService
 			//configure the address for the service host
 			string rentalAddress = "http://localhost:8089/CarRentalService";
 			//WorkflowHost will instantiate the correct runtime for the RentCar activity
-			using (WorkflowServiceHost host = new WorkflowServiceHost(typeof(RentCar), new Uri(rentalAddress)))
+			using (WorkflowServiceHost host = new WorkflowServiceHost(new RentCar(), new Uri(rentalAddress)))
 			{
 				//set the service to provide metadata
 				ServiceMetadataBehavior metadataBehavior = new ServiceMetadataBehavior();

@@ -118,13 +118,13 @@ namespace System.ServiceModel.Activities
     public class WorkflowServiceHost : IDisposable
     {
         internal const string Namespace = "http://tempuri.org/";
-        readonly Type workflowType;
+        readonly Activity activity;
         readonly Uri address;
         readonly HttpListener listener = new HttpListener();
 
-        public WorkflowServiceHost(Type workflowType, params Uri[] baseAddresses)
+        public WorkflowServiceHost(Activity activity, params Uri[] baseAddresses)
         {
-            this.workflowType = workflowType;
+            this.activity = activity;
             address = baseAddresses[0];
             Description = new ServiceDescription();
         }
@@ -148,7 +148,7 @@ namespace System.ServiceModel.Activities
         // Receive activities make up.
         public void AddDefaultEndpoints()
         {
-            var activities = All((Activity)Activator.CreateInstance(workflowType)).ToList();
+            var activities = All(activity).ToList();
             foreach (var receives in activities.OfType<Receive>().GroupBy(r => r.ServiceContractName))
             {
                 var contract = new ContractDescription(receives.Key, Namespace);
@@ -181,7 +181,7 @@ namespace System.ServiceModel.Activities
         {
             Exception error = null;
             var done = new ManualResetEvent(false);
-            var instance = new WorkflowInstance((Activity)Activator.CreateInstance(workflowType))
+            var instance = new WorkflowInstance(activity)
             {
                 OnCompleted = e => done.Set(),
                 OnUnhandledException = e => { error = e.UnhandledException; return UnhandledExceptionAction.Terminate; }
@@ -207,7 +207,7 @@ namespace System.ServiceModel.Activities
                         return;
                     }
                     var exporter = new WsdlExporter();
-                    exporter.ExportEndpoints(Description.Endpoints, new XmlQualifiedName(workflowType.Name, Namespace));
+                    exporter.ExportEndpoints(Description.Endpoints, new XmlQualifiedName(activity.GetType().Name, Namespace));
                     var wsdl = exporter.GeneratedWsdlDocuments.Cast<Web.Services.Description.ServiceDescription>().First();
                     foreach (Xml.Schema.XmlSchema schema in exporter.GeneratedXmlSchemas.Schemas()) wsdl.Types.Schemas.Add(schema);
                     wsdl.Write(response.OutputStream);
