@@ -62,10 +62,13 @@ namespace System.ServiceModel.Activities
 
         public Argument Content { get; set; }
 
+        // Serialized first, so that a null value is written as a nil element, not as an empty body.
         protected override void Execute(CodeActivityContext context)
         {
-            context.GetExtension<ServiceRequest>().Reply = Message.CreateMessage(MessageVersion.Soap11, Request.Action + "Response",
-                context.GetValue(Content), new DataContractSerializer(Content.ArgumentType));
+            var body = new IO.MemoryStream();
+            new DataContractSerializer(Content.ArgumentType).WriteObject(body, context.GetValue(Content));
+            body.Position = 0;
+            context.GetExtension<ServiceRequest>().Reply = Message.CreateMessage(MessageVersion.Soap11, Request.Action + "Response", XmlReader.Create(body));
         }
     }
 
