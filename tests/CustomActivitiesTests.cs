@@ -1,6 +1,5 @@
 using System.Activities;
 using System.Collections.Generic;
-using System.Data.Services.Client;
 using System.Threading;
 using CustomActivities;
 using Xunit;
@@ -27,7 +26,7 @@ namespace CarRental.Tests
         [Fact]
         public void CheckPrice_gives_the_day_price_of_the_car()
         {
-            var outputs = (IDictionary<string, object>)Run(new CheckPrice { CarId = new InArgument<string>("C1"), CarPrice = new OutArgument<decimal>() });
+            var outputs = (IDictionary<string, object>)Run(new CheckPrice { CarId = new InArgument<string>("C1"), CarPrice = new OutArgument<decimal?>() });
             Assert.Equal(45.00m, outputs["CarPrice"]);
         }
 
@@ -40,9 +39,10 @@ namespace CarRental.Tests
         }
 
         [Fact]
-        public void CheckPrice_of_an_unknown_car_ends_in_OnUnhandledException()
+        public void CheckPrice_of_an_unknown_car_gives_no_price()
         {
-            Assert.IsType<DataServiceQueryException>(Run(new CheckPrice { CarId = new InArgument<string>("X9"), CarPrice = new OutArgument<decimal>() }));
+            var outputs = (IDictionary<string, object>)Run(new CheckPrice { CarId = new InArgument<string>("X9"), CarPrice = new OutArgument<decimal?>() });
+            Assert.Null(outputs["CarPrice"]);
         }
     }
 }

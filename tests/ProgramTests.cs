@@ -45,9 +45,9 @@ namespace CarRental.Tests
         }
 
         [Fact]
-        public void Service_CheckPrice_of_an_unknown_car_answers_a_fault()
+        public void Service_CheckPrice_of_an_unknown_car_answers_no_price()
         {
-            Assert.Contains("<s:Fault>", CheckPrice("X9"));
+            Assert.Contains("<decimal i:nil=\"true\"", CheckPrice("X9"));
         }
 
         [Fact]

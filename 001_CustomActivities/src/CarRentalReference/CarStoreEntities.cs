@@ -85,8 +85,8 @@ namespace CustomActivities
             set { this.carId = value; }
         }
 
-        private OutArgument<decimal> carPrice; 
-        public OutArgument<decimal> CarPrice
+        private OutArgument<decimal?> carPrice; 
+        public OutArgument<decimal?> CarPrice
         {
             get { return carPrice; }
             set { this.carPrice = value; }
@@ -98,13 +98,13 @@ namespace CustomActivities
             //Code to get the CarPrice value from the data service. 
             string dataURI = System.Configuration.ConfigurationManager.AppSettings["CarStoreServiceUri"] ?? "http://carrental-host.example/CarRentalDataService/CarRentalService.svc";
             CarStoreEntities CarStore = new CarStoreEntities(new System.Uri(dataURI)); 
-            // First throws InvalidOperationException when no car has this id.
+            // An unknown id finds no car rather than failing with the service's 404.
+            CarStore.IgnoreResourceNotFoundException = true;
             Car car = (from c in CarStore.Cars 
                         where c.CarId == carIdValue
-                        select c).First(); 
-            // The price is nullable in the schema; a null price cannot be stored in the decimal
-            // CarPrice.
-            decimal? retValue = car.Day_UnitPrice;
+                        select c).FirstOrDefault(); 
+            // The price is nullable in the schema, as is CarPrice: no car or no price gives null.
+            decimal? retValue = car == null ? null : car.Day_UnitPrice;
         
             context.SetValue(this.CarPrice, retValue); 
         }
