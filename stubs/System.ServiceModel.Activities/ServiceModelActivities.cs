@@ -26,6 +26,16 @@ namespace System.ServiceModel.Activities
         internal string Action;
         internal Message Message;
         internal Message Reply;
+
+        // A SOAP 1.1 message whose body is the serialized value, serialized first so that a null value
+        // is written as a nil element, as WCF does, not as an empty body.
+        internal static Message Create(string action, object value, Type type)
+        {
+            var body = new IO.MemoryStream();
+            new DataContractSerializer(type).WriteObject(body, value);
+            body.Position = 0;
+            return Message.CreateMessage(MessageVersion.Soap11, action, XmlReader.Create(body));
+        }
     }
 
     [ContentProperty("Content")]
@@ -62,13 +72,9 @@ namespace System.ServiceModel.Activities
 
         public Argument Content { get; set; }
 
-        // Serialized first, so that a null value is written as a nil element, not as an empty body.
         protected override void Execute(CodeActivityContext context)
         {
-            var body = new IO.MemoryStream();
-            new DataContractSerializer(Content.ArgumentType).WriteObject(body, context.GetValue(Content));
-            body.Position = 0;
-            context.GetExtension<ServiceRequest>().Reply = Message.CreateMessage(MessageVersion.Soap11, Request.Action + "Response", XmlReader.Create(body));
+            context.GetExtension<ServiceRequest>().Reply = ServiceRequest.Create(Request.Action + "Response", context.GetValue(Content), Content.ArgumentType);
         }
     }
 
@@ -93,7 +99,7 @@ namespace System.ServiceModel.Activities
                 factory.Open();
                 var channel = factory.CreateChannel(new EndpointAddress(endpoint.Address));
                 channel.Open();
-                var request = Message.CreateMessage(MessageVersion.Soap11, Action, context.GetValue(Content), new DataContractSerializer(Content.ArgumentType));
+                var request = ServiceRequest.Create(Action, context.GetValue(Content), Content.ArgumentType);
                 Reply = channel.Request(request).CreateBufferedCopy(int.MaxValue).CreateMessage();
             }
             finally
